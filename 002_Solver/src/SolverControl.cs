@@ -1,0 +1,26 @@
+/*
+ * Animates the thinking bar from its own thread, adding 10 every 100 ms until the thread is
+ * stopped.
+ */
+using System.Threading;
+using System.Windows.Forms;
+
+namespace Solver
+{
+    static class SolverControl
+    {
+        public static void updatethinkprogressbar()
+        {
+            for(;;)
+            {
+                // Raising Maximum keeps Value from passing it, which would throw; the bar keeps
+                // creeping once full.
+                if(Program.mainform.thinkProgressBar.Value == Program.mainform.thinkProgressBar.Maximum)
+                    Program.mainform.thinkProgressBar.Maximum += 10;
+                Program.mainform.thinkProgressBar.Value += 10;
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+    }
+}
