@@ -37,28 +37,38 @@ namespace
 
     /// <summary>
     /// One thread's search state: which frontier cells hold a mine, and for every clue how many
-    /// mines and how many undecided unknown cells it still touches.
+    /// mines and how many undecided unknown cells it still touches. Every decided frontier cell is
+    /// kept on a trail, so a choice and all that it forced can be taken back together.
     /// </summary>
     struct Search
     {
         const Board& board;
         std::mt19937_64 random;
         bool mine[CellNum];
+        bool decided[CellNum];
+        int decidedNum;
+        std::vector<int> trail;
+        std::vector<std::pair<int, bool>> pending;
         int minesAround[CellNum];
         int undecidedAround[CellNum];
         int frontierMineNum;
         unsigned long nodes;
+        unsigned long budget;           // nodes one try may visit before it starts again
         Clock::time_point deadline;
         const std::atomic<bool>& stop;
         bool timeUp;
+        bool overBudget;
 
         Search(const Board& b, unsigned long long seed, Clock::time_point d, const std::atomic<bool>& s)
-            : board(b), random(seed), nodes(0), deadline(d), stop(s), timeUp(false) {}
+            : board(b), random(seed), nodes(0), budget(0), deadline(d), stop(s), timeUp(false), overBudget(false) {}
 
         // Starts a new generation: only the found mines are placed.
         void reset()
         {
             std::memcpy(mine, board.foundMine, sizeof(mine));
+            std::memset(decided, 0, sizeof(decided));
+            decidedNum = 0;
+            trail.clear();
             frontierMineNum = 0;
             for (int k = 0; k < CellNum; k++)
             {
@@ -91,9 +101,55 @@ namespace
                     satisfiable = false;
             }
             mine[cell] = isMine;
+            decided[cell] = true;
+            decidedNum++;
+            trail.push_back(cell);
             if (isMine)
                 frontierMineNum++;
             return satisfiable;
+        }
+
+        // Decides cell, then every cell that this forces: a clue with all its mines has only safe
+        // cells left, one with as many mines still to find as undecided cells has only mines left.
+        bool assign(int cell, bool isMine)
+        {
+            pending.clear();
+            pending.push_back(std::make_pair(cell, isMine));
+            while (!pending.empty())
+            {
+                int c = pending.back().first;
+                bool m = pending.back().second;
+                pending.pop_back();
+                if (decided[c])
+                {
+                    if (mine[c] != m)
+                        return false;
+                    continue;
+                }
+                if (!place(c, m))
+                    return false;
+                for (int n : board.neighbours[c])
+                {
+                    if (board.clue[n] < 0 || undecidedAround[n] == 0)
+                        continue;
+                    int need = board.clue[n] - minesAround[n];
+                    if (need == 0 || need == undecidedAround[n])
+                        for (int u : board.neighbours[n])
+                            if (board.unknown[u] && !decided[u])
+                                pending.push_back(std::make_pair(u, need != 0));
+                }
+            }
+            return true;
+        }
+
+        // Takes back every decision after the first mark on the trail.
+        void undo(size_t mark)
+        {
+            while (trail.size() > mark)
+            {
+                unplace(trail.back());
+                trail.pop_back();
+            }
         }
 
         void unplace(int cell)
@@ -109,27 +165,39 @@ namespace
             if (mine[cell])
                 frontierMineNum--;
             mine[cell] = false;
+            decided[cell] = false;
+            decidedNum--;
         }
 
-        // Random backtracking over the frontier from position index on; each cell tries a random
-        // choice first. The rest of the hidden mines must still fit on the other unknown cells.
+        // Random backtracking over the undecided frontier from position index on; each cell tries
+        // a random choice first, and both choices before the search backs up.
         bool placeFrontier(size_t index)
         {
             if ((++nodes & 1023) == 0 && (stop.load(std::memory_order_relaxed) || Clock::now() >= deadline))
                 timeUp = true;
-            if (timeUp || frontierMineNum > board.hiddenMineNum)
+            if (nodes > budget)
+                overBudget = true;
+            if (overBudget)
+                return false;
+            while (index < board.frontier.size() && decided[board.frontier[index]])
+                index++;
+            // The mines still hidden must fit on the cells not decided yet.
+            int cellsLeft = (int)(board.frontier.size() - decidedNum + board.otherUnknown.size());
+            if (timeUp || frontierMineNum > board.hiddenMineNum || board.hiddenMineNum - frontierMineNum > cellsLeft)
                 return false;
             if (index == board.frontier.size())
-                return board.hiddenMineNum - frontierMineNum <= (int)board.otherUnknown.size();
+                return true;
             int cell = board.frontier[index];
-            bool first = (random() & 1) != 0;
+            // A mine comes first as often as the mines left are dense among the cells left.
+            bool first = std::uniform_int_distribution<int>(0, cellsLeft - 1)(random) < board.hiddenMineNum - frontierMineNum;
+            size_t mark = trail.size();
             for (int attempt = 0; attempt < 2; attempt++)
             {
                 bool isMine = attempt == 0 ? first : !first;
-                if (place(cell, isMine) && placeFrontier(index + 1))
+                if (assign(cell, isMine) && placeFrontier(index + 1))
                     return true;
-                unplace(cell);
-                if (timeUp)
+                undo(mark);
+                if (timeUp || overBudget)
                     return false;
             }
             return false;
@@ -138,10 +206,21 @@ namespace
         // Makes one generation in mine; false when none could be completed.
         bool generate(std::vector<int>& others)
         {
-            reset();
+            // A try that wanders too long starts again with new random choices and twice the
+            // budget; only a try that ends within its budget proves that no generation exists.
             timeUp = false;
-            if (!placeFrontier(0))
-                return false;
+            budget = 64 * (board.frontier.size() + 1);
+            for (;;)
+            {
+                reset();
+                nodes = 0;
+                overBudget = false;
+                if (placeFrontier(0))
+                    break;
+                if (timeUp || !overBudget)
+                    return false;
+                budget *= 2;
+            }
             // Spreads the remaining mines over the other unknown cells (partial shuffle).
             int rest = board.hiddenMineNum - frontierMineNum;
             for (int i = 0; i < rest; i++)
