@@ -198,20 +198,7 @@ public class GameTests : IDisposable
     [Fact]
     public void AboutButtonOpensTheAboutDialog()
     {
-        Form about = null;
-        Timer timer = new Timer { Interval = 200 };
-        timer.Tick += delegate
-        {
-            foreach (Form open in Application.OpenForms)
-                if (open is AboutForm)
-                    about = open;
-            if (about == null)
-                return;
-            timer.Stop();
-            ((Button)about.Controls["okButton"]).PerformClick();
-        };
-        timer.Start();
-        call("aboutButton_Click", EventArgs.Empty);
+        Form about = SolverTests.CloseTheAboutDialogOpenedBy(() => call("aboutButton_Click", EventArgs.Empty));
         Assert.Equal("MineSwee++ 2", about.Text);
         Assert.False(about.Visible);
     }

@@ -52,25 +52,31 @@ public class SolverTests
         using (mainForm form = new mainForm())
         {
             form.Show();
-            Form about = null;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms)
-                    if (open is AboutForm)
-                        about = open;
-                if (about == null)
-                    return;
-                timer.Stop();
-                ((Button)about.Controls["okButton"]).PerformClick();
-            };
-            timer.Start();
-            ((Button)form.Controls["aboutButton"]).PerformClick();
-            Assert.NotNull(about);
+            Form about = CloseTheAboutDialogOpenedBy(((Button)form.Controls["aboutButton"]).PerformClick);
             Assert.Equal("MineSwee++ 2: Solver", about.Text);
             Assert.False(about.Visible);
             form.Close();
         }
+    }
+
+    // Opens the About dialog through open, then presses its button once it shows; gives the dialog.
+    internal static Form CloseTheAboutDialogOpenedBy(Action open)
+    {
+        Form about = null;
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += delegate
+        {
+            foreach (Form form in Application.OpenForms)
+                if (form.Name == "AboutForm")
+                    about = form;
+            if (about == null)
+                return;
+            timer.Stop();
+            ((Button)about.Controls["okButton"]).PerformClick();
+        };
+        timer.Start();
+        open();
+        return about;
     }
 
     [Theory]
