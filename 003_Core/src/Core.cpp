@@ -33,6 +33,8 @@ namespace
         std::vector<int> frontier;          // unknown cells next to a clue, in row-major order
         std::vector<int> otherUnknown;      // unknown cells next to no clue
         int hiddenMineNum;                  // mines still hidden among the unknown cells
+        int foundMinesAround[CellNum];      // for each clue, its '+' neighbours
+        int unknownAround[CellNum];         // for each clue, its '-' neighbours
     };
 
     /// <summary>
@@ -70,20 +72,8 @@ namespace
             decidedNum = 0;
             trail.clear();
             frontierMineNum = 0;
-            for (int k = 0; k < CellNum; k++)
-            {
-                minesAround[k] = 0;
-                undecidedAround[k] = 0;
-                if (board.clue[k] < 0)
-                    continue;
-                for (int n : board.neighbours[k])
-                {
-                    if (board.foundMine[n])
-                        minesAround[k]++;
-                    else if (board.unknown[n])
-                        undecidedAround[k]++;
-                }
-            }
+            std::memcpy(minesAround, board.foundMinesAround, sizeof(minesAround));
+            std::memcpy(undecidedAround, board.unknownAround, sizeof(undecidedAround));
         }
 
         // Decides frontier cell cell; false if some clue can no longer be met.
@@ -261,6 +251,20 @@ namespace
             (touchesClue ? board.frontier : board.otherUnknown).push_back(k);
         }
         board.hiddenMineNum = TotalMineNum - foundMineNum;
+        for (int k = 0; k < CellNum; k++)
+        {
+            board.foundMinesAround[k] = 0;
+            board.unknownAround[k] = 0;
+            if (board.clue[k] < 0)
+                continue;
+            for (int n : board.neighbours[k])
+            {
+                if (board.foundMine[n])
+                    board.foundMinesAround[k]++;
+                else if (board.unknown[n])
+                    board.unknownAround[k]++;
+            }
+        }
     }
 }
 
