@@ -39,6 +39,26 @@ public class EngineTests
     }
 
     [Fact]
+    public void SolveDrawsEveryValidGenerationAlike()
+    {
+        // One mine lies on (2,0) or (2,1), a plain fifty-fifty; the other 48 hidden ones on 247 cells.
+        string board = SolverTests.Board(0, 0, '+', 0, 2, '+', 0, 1, '2', 1, 0, '2', 1, 1, '3');
+        float[,] mine, zeroAround;
+        Solve(board, 100000, 100, out mine, out zeroAround);
+        Assert.InRange(mine[2, 0], 0.48f, 0.52f);
+        Assert.InRange(mine[2, 1], 0.48f, 0.52f);
+        Assert.InRange(mine[15, 15], 0.174f, 0.214f);
+
+        // One mine on (0,1), or two on (0,0) and (0,2): one mine fewer there leaves 47 rather than
+        // 46 for the 237 other cells, (237 - 46) / 47 times as many generations.
+        board = SolverTests.Board(0, 3, '+', 1, 1, '+', 1, 3, '+', 1, 0, '2', 1, 2, '4', 2, 0, '1', 2, 1, '1', 2, 2, '2', 2, 3, '1');
+        Solve(board, 100000, 100, out mine, out zeroAround);
+        Assert.InRange(mine[0, 1], 0.783f, 0.823f);
+        Assert.InRange(mine[0, 0], 0.177f, 0.217f);
+        Assert.InRange(mine[15, 15], 0.177f, 0.217f);
+    }
+
+    [Fact]
     public void SolveOfABoardWithNoValidGenerationGivesZerosInTime()
     {
         // The 0 at (0,1) keeps (1,0) and (1,1) clear, so the 1 at (0,0) can never be met.

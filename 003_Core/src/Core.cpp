@@ -1,16 +1,25 @@
 /*
  * C[o]re: the native engine behind the Solver and the game's computer player. DetermineGrid2 takes
- * a 16 by 16 board string and makes random valid generations of the hidden mines on several
- * threads, until enough have been found or the time is up. Each cell's share of generations in
- * which it holds a mine, and in which neither it nor any neighbour does, is handed back in two flat
- * row-major arrays of 256 entries.
+ * a 16 by 16 board string and draws valid generations of the hidden mines, every valid generation
+ * equally likely, on several threads, until enough have been drawn or the time is up. Each cell's
+ * share of generations in which it holds a mine, and in which neither it nor any neighbour does,
+ * is handed back in two flat row-major arrays of 256 entries.
+ *
+ * The draws rest on an exact count. The frontier (the unknown cells next to a clue) is decided
+ * cell by cell in row-major order; after each step, every state (the mines placed so far around
+ * each clue that still has cells on both sides) keeps its number of placements per number of
+ * mines. A generation first takes its number of frontier mines in proportion to those placements
+ * times the ways to spread the rest over the other unknown cells, then walks back through the
+ * steps, each choice in proportion to the placements under it.
  */
 #include <algorithm>
 #include <atomic>
 #include <chrono>
 #include <cstring>
 #include <random>
+#include <string>
 #include <thread>
+#include <unordered_map>
 #include <vector>
 
 namespace
@@ -27,209 +36,154 @@ namespace
     struct Board
     {
         int clue[CellNum];                  // 0..8 for a clue, -1 otherwise
-        bool unknown[CellNum];              // '-' cell
         bool foundMine[CellNum];            // '+' cell
         std::vector<int> neighbours[CellNum];
         std::vector<int> frontier;          // unknown cells next to a clue, in row-major order
         std::vector<int> otherUnknown;      // unknown cells next to no clue
         int hiddenMineNum;                  // mines still hidden among the unknown cells
-        int foundMinesAround[CellNum];      // for each clue, its '+' neighbours
+        int minesToFind[CellNum];           // for each clue, its number less its '+' neighbours
         int unknownAround[CellNum];         // for each clue, its '-' neighbours
+        bool consistent;                    // false if a clue with no '-' neighbour is not met
     };
 
     /// <summary>
-    /// One thread's search state: which frontier cells hold a mine, and for every clue how many
-    /// mines and how many undecided unknown cells it still touches. Every decided frontier cell is
-    /// kept on a trail, so a choice and all that it forced can be taken back together.
+    /// The count after the frontier's first cells are decided. A state holds, for each clue in
+    /// active, the mines placed around it so far, one character each.
     /// </summary>
-    struct Search
+    struct Layer
     {
-        const Board& board;
-        std::mt19937_64 random;
-        bool mine[CellNum];
-        bool decided[CellNum];
-        int decidedNum;
-        std::vector<int> trail;
-        std::vector<std::pair<int, bool>> pending;
-        int minesAround[CellNum];
-        int undecidedAround[CellNum];
-        int frontierMineNum;
-        unsigned long nodes;
-        unsigned long budget;           // nodes one try may visit before it starts again
-        Clock::time_point deadline;
-        const std::atomic<bool>& stop;
-        bool timeUp;
-        bool overBudget;
-
-        Search(const Board& b, unsigned long long seed, Clock::time_point d, const std::atomic<bool>& s)
-            : board(b), random(seed), nodes(0), budget(0), deadline(d), stop(s), timeUp(false), overBudget(false) {}
-
-        // Starts a new generation: only the found mines are placed.
-        void reset()
-        {
-            std::memcpy(mine, board.foundMine, sizeof(mine));
-            std::memset(decided, 0, sizeof(decided));
-            decidedNum = 0;
-            trail.clear();
-            frontierMineNum = 0;
-            std::memcpy(minesAround, board.foundMinesAround, sizeof(minesAround));
-            std::memcpy(undecidedAround, board.unknownAround, sizeof(undecidedAround));
-        }
-
-        // Decides frontier cell cell; false if some clue can no longer be met.
-        bool place(int cell, bool isMine)
-        {
-            bool satisfiable = true;
-            for (int n : board.neighbours[cell])
-            {
-                if (board.clue[n] < 0)
-                    continue;
-                undecidedAround[n]--;
-                if (isMine)
-                    minesAround[n]++;
-                if (minesAround[n] > board.clue[n] || minesAround[n] + undecidedAround[n] < board.clue[n])
-                    satisfiable = false;
-            }
-            mine[cell] = isMine;
-            decided[cell] = true;
-            decidedNum++;
-            trail.push_back(cell);
-            if (isMine)
-                frontierMineNum++;
-            return satisfiable;
-        }
-
-        // Decides cell, then every cell that this forces: a clue with all its mines has only safe
-        // cells left, one with as many mines still to find as undecided cells has only mines left.
-        bool assign(int cell, bool isMine)
-        {
-            pending.clear();
-            pending.push_back(std::make_pair(cell, isMine));
-            while (!pending.empty())
-            {
-                int c = pending.back().first;
-                bool m = pending.back().second;
-                pending.pop_back();
-                if (decided[c])
-                {
-                    if (mine[c] != m)
-                        return false;
-                    continue;
-                }
-                if (!place(c, m))
-                    return false;
-                for (int n : board.neighbours[c])
-                {
-                    if (board.clue[n] < 0 || undecidedAround[n] == 0)
-                        continue;
-                    int need = board.clue[n] - minesAround[n];
-                    if (need == 0 || need == undecidedAround[n])
-                        for (int u : board.neighbours[n])
-                            if (board.unknown[u] && !decided[u])
-                                pending.push_back(std::make_pair(u, need != 0));
-                }
-            }
-            return true;
-        }
-
-        // Takes back every decision after the first mark on the trail.
-        void undo(size_t mark)
-        {
-            while (trail.size() > mark)
-            {
-                unplace(trail.back());
-                trail.pop_back();
-            }
-        }
-
-        void unplace(int cell)
-        {
-            for (int n : board.neighbours[cell])
-            {
-                if (board.clue[n] < 0)
-                    continue;
-                undecidedAround[n]++;
-                if (mine[cell])
-                    minesAround[n]--;
-            }
-            if (mine[cell])
-                frontierMineNum--;
-            mine[cell] = false;
-            decided[cell] = false;
-            decidedNum--;
-        }
-
-        // Random backtracking over the undecided frontier from position index on; each cell tries
-        // a random choice first, and both choices before the search backs up.
-        bool placeFrontier(size_t index)
-        {
-            if ((++nodes & 1023) == 0 && (stop.load(std::memory_order_relaxed) || Clock::now() >= deadline))
-                timeUp = true;
-            if (nodes > budget)
-                overBudget = true;
-            if (overBudget)
-                return false;
-            while (index < board.frontier.size() && decided[board.frontier[index]])
-                index++;
-            // The mines still hidden must fit on the cells not decided yet.
-            int cellsLeft = (int)(board.frontier.size() - decidedNum + board.otherUnknown.size());
-            if (timeUp || frontierMineNum > board.hiddenMineNum || board.hiddenMineNum - frontierMineNum > cellsLeft)
-                return false;
-            if (index == board.frontier.size())
-                return true;
-            int cell = board.frontier[index];
-            // A mine comes first as often as the mines left are dense among the cells left.
-            bool first = std::uniform_int_distribution<int>(0, cellsLeft - 1)(random) < board.hiddenMineNum - frontierMineNum;
-            size_t mark = trail.size();
-            for (int attempt = 0; attempt < 2; attempt++)
-            {
-                bool isMine = attempt == 0 ? first : !first;
-                if (assign(cell, isMine) && placeFrontier(index + 1))
-                    return true;
-                undo(mark);
-                if (timeUp || overBudget)
-                    return false;
-            }
-            return false;
-        }
-
-        // Makes one generation in mine; false when none could be completed.
-        bool generate(std::vector<int>& others)
-        {
-            // A try that wanders too long starts again with new random choices and twice the
-            // budget; only a try that ends within its budget proves that no generation exists.
-            timeUp = false;
-            budget = 64 * (board.frontier.size() + 1);
-            for (;;)
-            {
-                reset();
-                nodes = 0;
-                overBudget = false;
-                if (placeFrontier(0))
-                    break;
-                if (timeUp || !overBudget)
-                    return false;
-                budget *= 2;
-            }
-            // Spreads the remaining mines over the other unknown cells (partial shuffle).
-            int rest = board.hiddenMineNum - frontierMineNum;
-            for (int i = 0; i < rest; i++)
-            {
-                std::uniform_int_distribution<int> pick(i, (int)others.size() - 1);
-                std::swap(others[i], others[pick(random)]);
-                mine[others[i]] = true;
-            }
-            return true;
-        }
+        std::vector<int> active;                            // clues with decided and undecided cells
+        std::vector<std::string> states;
+        std::vector<std::vector<double>> ways;              // ways[s][m]: placements of s with m mines
+        std::vector<std::vector<std::pair<int, int>>> from; // for each state: (state before, 1 for a mine)
     };
+
+    /// <summary>
+    /// Counts the frontier's placements step by step into layers (one more than the frontier's
+    /// cells); false when the time is up first.
+    /// </summary>
+    bool count(const Board& board, std::vector<Layer>& layers, Clock::time_point deadline, const std::atomic<bool>& stop)
+    {
+        int hidden = board.hiddenMineNum;
+        layers.assign(board.frontier.size() + 1, Layer());
+        layers[0].states.push_back(std::string());
+        layers[0].ways.push_back(std::vector<double>(hidden + 1, 0.0));
+        layers[0].ways[0][0] = 1;
+        layers[0].from.resize(1);
+        int undecidedAround[CellNum];
+        std::memcpy(undecidedAround, board.unknownAround, sizeof(undecidedAround));
+        for (size_t step = 0; step < board.frontier.size(); step++)
+        {
+            int cell = board.frontier[step];
+            const Layer& previous = layers[step];
+            Layer& next = layers[step + 1];
+            // The cell's clues, each with its place in the state before (-1 for a clue it opens).
+            std::vector<int> touched, touchedFrom;
+            for (int n : board.neighbours[cell])
+                if (board.clue[n] >= 0)
+                {
+                    undecidedAround[n]--;
+                    touched.push_back(n);
+                    touchedFrom.push_back((int)(std::find(previous.active.begin(), previous.active.end(), n) - previous.active.begin()));
+                    if (touchedFrom.back() == (int)previous.active.size())
+                        touchedFrom.back() = -1;
+                }
+            // A clue stays active until its last cell is decided; added marks the cell's clues.
+            std::vector<int> source, added;
+            for (size_t j = 0; j < previous.active.size(); j++)
+                if (undecidedAround[previous.active[j]] > 0)
+                {
+                    next.active.push_back(previous.active[j]);
+                    source.push_back((int)j);
+                    added.push_back(std::find(touched.begin(), touched.end(), previous.active[j]) != touched.end());
+                }
+            for (size_t t = 0; t < touched.size(); t++)
+                if (touchedFrom[t] < 0 && undecidedAround[touched[t]] > 0)
+                {
+                    next.active.push_back(touched[t]);
+                    source.push_back(-1);
+                    added.push_back(1);
+                }
+
+            std::unordered_map<std::string, int> index;
+            for (size_t s = 0; s < previous.states.size(); s++)
+            {
+                if ((s & 255) == 0 && (stop.load(std::memory_order_relaxed) || Clock::now() >= deadline))
+                    return false;
+                const std::string& state = previous.states[s];
+                for (int isMine = 0; isMine < 2; isMine++)
+                {
+                    // Each clue of the cell must keep room for its mines, and no more.
+                    bool satisfiable = true;
+                    for (size_t t = 0; t < touched.size(); t++)
+                    {
+                        int around = (touchedFrom[t] < 0 ? 0 : state[touchedFrom[t]]) + isMine;
+                        int need = board.minesToFind[touched[t]];
+                        satisfiable = satisfiable && around <= need && around + undecidedAround[touched[t]] >= need;
+                    }
+                    if (!satisfiable)
+                        continue;
+                    std::string nextState(next.active.size(), 0);
+                    for (size_t j = 0; j < next.active.size(); j++)
+                        nextState[j] = (char)((source[j] < 0 ? 0 : state[source[j]]) + (added[j] ? isMine : 0));
+                    auto found = index.emplace(nextState, (int)next.states.size());
+                    if (found.second)
+                    {
+                        next.states.push_back(nextState);
+                        next.ways.push_back(std::vector<double>(hidden + 1, 0.0));
+                        next.from.emplace_back();
+                    }
+                    std::vector<double>& ways = next.ways[found.first->second];
+                    for (int m = 0; m + isMine <= hidden; m++)
+                        ways[m + isMine] += previous.ways[s][m];
+                    next.from[found.first->second].push_back(std::make_pair((int)s, isMine));
+                }
+            }
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Draws the frontier's part of one generation with mineNum mines into mine, from the last
+    /// step back to the first, each choice in proportion to the placements before it.
+    /// </summary>
+    void drawFrontier(const Board& board, const std::vector<Layer>& layers, int mineNum, std::mt19937_64& random, bool* mine)
+    {
+        int s = 0;
+        for (size_t step = board.frontier.size(); step > 0; step--)
+        {
+            const std::vector<std::pair<int, int>>& from = layers[step].from[s];
+            const Layer& previous = layers[step - 1];
+            double total = 0;
+            for (const std::pair<int, int>& edge : from)
+                if (mineNum >= edge.second)
+                    total += previous.ways[edge.first][mineNum - edge.second];
+            double pick = std::uniform_real_distribution<double>(0.0, total)(random);
+            std::pair<int, int> chosen = from[0];
+            for (const std::pair<int, int>& edge : from)
+            {
+                double ways = mineNum >= edge.second ? previous.ways[edge.first][mineNum - edge.second] : 0.0;
+                if (ways <= 0)
+                    continue;
+                chosen = edge;
+                if (pick < ways)
+                    break;
+                pick -= ways;
+            }
+            mine[board.frontier[step - 1]] = chosen.second != 0;
+            mineNum -= chosen.second;
+            s = chosen.first;
+        }
+    }
 
     void parseBoard(const char* boardString, Board& board)
     {
         int foundMineNum = 0;
+        bool unknown[CellNum];
         for (int k = 0; k < CellNum; k++)
         {
             char ch = boardString[k];
-            board.unknown[k] = ch == '-';
+            unknown[k] = ch == '-';
             board.foundMine[k] = ch == '+';
             board.clue[k] = (ch >= '0' && ch <= '8') ? ch - '0' : -1;
             if (board.foundMine[k])
@@ -243,7 +197,7 @@ namespace
         }
         for (int k = 0; k < CellNum; k++)
         {
-            if (!board.unknown[k])
+            if (!unknown[k])
                 continue;
             bool touchesClue = false;
             for (int n : board.neighbours[k])
@@ -251,19 +205,22 @@ namespace
             (touchesClue ? board.frontier : board.otherUnknown).push_back(k);
         }
         board.hiddenMineNum = TotalMineNum - foundMineNum;
+        board.consistent = board.hiddenMineNum >= 0;
         for (int k = 0; k < CellNum; k++)
         {
-            board.foundMinesAround[k] = 0;
+            board.minesToFind[k] = board.clue[k];
             board.unknownAround[k] = 0;
             if (board.clue[k] < 0)
                 continue;
             for (int n : board.neighbours[k])
             {
                 if (board.foundMine[n])
-                    board.foundMinesAround[k]++;
-                else if (board.unknown[n])
+                    board.minesToFind[k]--;
+                else if (unknown[n])
                     board.unknownAround[k]++;
             }
+            if (board.unknownAround[k] == 0 && board.minesToFind[k] != 0)
+                board.consistent = false;
         }
     }
 }
@@ -280,35 +237,62 @@ extern "C" void DetermineGrid2(const char* boardString, float* probabilityMine, 
     parseBoard(boardString, board);
 
     std::atomic<unsigned> validGenNum(0);
-    std::atomic<bool> stop(minValidGen == 0);
+    std::atomic<bool> stop(minValidGen == 0 || !board.consistent);
+    std::vector<Layer> layers;
+    // The weight of each number of frontier mines: its placements times the ways to spread the
+    // other hidden mines over the other unknown cells (binomial coefficients, as doubles).
+    std::vector<double> weights(std::max(board.hiddenMineNum + 1, 0), 0.0);
+    if (!stop && count(board, layers, deadline, stop) && !layers.back().states.empty())
+    {
+        int others = (int)board.otherUnknown.size();
+        for (int m = 0; m <= board.hiddenMineNum; m++)
+        {
+            int rest = board.hiddenMineNum - m;
+            double spreads = rest <= others ? 1.0 : 0.0;
+            for (int i = 1; i <= rest && rest <= others; i++)
+                spreads = spreads * (others - rest + i) / i;
+            weights[m] = layers.back().ways[0][m] * spreads;
+        }
+    }
+    if (std::all_of(weights.begin(), weights.end(), [](double weight) { return weight <= 0; }))
+        stop = true;
+
     std::vector<std::vector<unsigned>> mineCounts(std::max(numThread, 1u), std::vector<unsigned>(CellNum, 0));
     std::vector<std::vector<unsigned>> zeroCounts(mineCounts.size(), std::vector<unsigned>(CellNum, 0));
     std::random_device seeder;
 
     auto work = [&](size_t threadIndex, unsigned long long seed)
     {
-        Search search(board, seed, deadline, stop);
+        if (stop.load())
+            return;
+        std::mt19937_64 random(seed);
+        std::discrete_distribution<int> frontierMines(weights.begin(), weights.end());
         std::vector<int> others = board.otherUnknown;
         std::vector<unsigned>& mineCount = mineCounts[threadIndex];
         std::vector<unsigned>& zeroCount = zeroCounts[threadIndex];
+        bool mine[CellNum];
         while (!stop.load())
         {
-            if (!search.generate(others))
+            std::memcpy(mine, board.foundMine, sizeof(mine));
+            int frontierMineNum = frontierMines(random);
+            drawFrontier(board, layers, frontierMineNum, random, mine);
+            // Spreads the remaining mines over the other unknown cells (partial shuffle).
+            for (int i = 0; i < board.hiddenMineNum - frontierMineNum; i++)
             {
-                // Either the time is up, or a full search failed: then no generation exists at all.
-                stop = true;
-                break;
+                std::uniform_int_distribution<int> pick(i, (int)others.size() - 1);
+                std::swap(others[i], others[pick(random)]);
+                mine[others[i]] = true;
             }
             for (int k = 0; k < CellNum; k++)
             {
-                if (search.mine[k])
+                if (mine[k])
                 {
                     mineCount[k]++;
                     continue;
                 }
                 bool zero = true;
                 for (int n : board.neighbours[k])
-                    zero = zero && !search.mine[n];
+                    zero = zero && !mine[n];
                 if (zero)
                     zeroCount[k]++;
             }
