@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
@@ -7,19 +8,18 @@ using MineSwee___2;
 using MineSwee___2.Properties;
 using Xunit;
 
-// The game through its own MainForm, as Program.Main joins it; the settings keep the first-run
-// benchmark question (a MessageBox) away.
+// The game through its own MainForm, as Program.Main joins it, from the default settings; two
+// keep the first-run benchmark question (a MessageBox) away and the sounds off.
 public class GameTests : IDisposable
 {
     readonly MainForm form;
 
     public GameTests()
     {
+        foreach (SettingsProperty property in Settings.Default.Properties)
+            Settings.Default[property.Name] = Convert.ChangeType(property.DefaultValue, property.PropertyType);
         Settings.Default.RunBenchmark = true;
         Settings.Default.PlaySounds = false;
-        Settings.Default.Difficulty = 0;
-        Settings.Default.MaxThinkTimeEasy = 5;
-        Settings.Default.UseBomb = true;
         Program.mainForm = form = new MainForm();
         form.Show();
     }
@@ -64,9 +64,11 @@ public class GameTests : IDisposable
     [Fact]
     public void StartSetsTheSavedOptionsAndGivesYouTheTurn()
     {
-        Assert.True(form.cpDifficultyEasyRadioButton.Checked);
-        Assert.Equal(10000, form.cpDifficultyMinValidGenTrackBar.Value);
-        Assert.Equal(5, form.cpDifficultyMaxThinkTimeTrackBar.Value);
+        Assert.True(form.cpDifficultyMediumRadioButton.Checked);
+        Assert.Equal(50000, form.cpDifficultyMinValidGenTrackBar.Value);
+        Assert.Equal(80, form.cpDifficultyMaxThinkTimeTrackBar.Value);
+        Assert.Equal("Maximum time of thinking (seconds): " + (form.cpDifficultyMaxThinkTimeTrackBar.Value / 10.0).ToString("0.0"),
+                     ((Label)field("cpDifficultyMaxThinkTimeLabel")).Text);
         Assert.Equal("It's your turn! Make a move.", form.bluestatusLabel.Text);
         Assert.Equal("51", form.mineleftLabel.Text);
         Assert.True(GameControl.isCursorClickable);

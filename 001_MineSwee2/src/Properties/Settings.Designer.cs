@@ -75,7 +75,7 @@ namespace MineSwee___2.Properties {
         
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("50")]
+        [global::System.Configuration.DefaultSettingValueAttribute("80")]
         public int MaxThinkTimeMedium {
             get {
                 return ((int)(this["MaxThinkTimeMedium"]));
