@@ -43,7 +43,7 @@ namespace
         int hiddenMineNum;                  // mines still hidden among the unknown cells
         int minesToFind[CellNum];           // for each clue, its number less its '+' neighbours
         int unknownAround[CellNum];         // for each clue, its '-' neighbours
-        bool consistent;                    // false if a clue with no '-' neighbour is not met
+        bool consistent;                    // false if a clue with no '-' neighbour is not met, or too many '+'
     };
 
     /// <summary>
