@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Diagnostics;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -9,7 +11,8 @@ using MineSwee___2.Properties;
 using Xunit;
 
 // The game through its own MainForm, as Program.Main joins it, from the default settings; two
-// keep the first-run benchmark question (a MessageBox) away and the sounds off.
+// keep the first-run benchmark question (a MessageBox) away and the sounds off. A control changed
+// from another thread throws here, so the animating threads must hand their changes to the form's.
 public class GameTests : IDisposable
 {
     readonly MainForm form;
@@ -20,6 +23,7 @@ public class GameTests : IDisposable
             Settings.Default[property.Name] = Convert.ChangeType(property.DefaultValue, property.PropertyType);
         Settings.Default.RunBenchmark = true;
         Settings.Default.PlaySounds = false;
+        Control.CheckForIllegalCrossThreadCalls = true;
         Program.mainForm = form = new MainForm();
         form.Show();
     }
@@ -72,6 +76,17 @@ public class GameTests : IDisposable
         Assert.Equal("It's your turn! Make a move.", form.bluestatusLabel.Text);
         Assert.Equal("51", form.mineleftLabel.Text);
         Assert.True(GameControl.isCursorClickable);
+    }
+
+    [Fact]
+    public void OverTheBoardTheCursorIsHiddenByOneBlankCursor()
+    {
+        call("backPanel_MouseMove", new MouseEventArgs(MouseButtons.None, 0, 85 + 5, 13 + 5, 0));
+        Cursor blank = form.backPanel.Cursor;
+        call("backPanel_MouseMove", new MouseEventArgs(MouseButtons.None, 0, 85 + 8 * 19, 13 + 8 * 19, 0));
+        Assert.Same(blank, form.backPanel.Cursor);
+        call("backPanel_MouseMove", new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0));
+        Assert.Equal(Cursors.Default, form.backPanel.Cursor);
     }
 
     [Fact]
@@ -139,6 +154,23 @@ public class GameTests : IDisposable
         Assert.Equal(Core.BombStatus.BombUsed, bombStatus);
         Assert.InRange(row, 2u, 13u);
         Assert.InRange(col, 2u, 13u);
+    }
+
+    [Fact]
+    public void TurnArrowBombButtonAndMinesLeftCounterAnimate()
+    {
+        HashSet<Image> arrows = new HashSet<Image>(), bombs = new HashSet<Image>();
+        call("bluebombPictureBox_Click", EventArgs.Empty);
+        GameGraphics.startBombLeftAnimate(40);
+        for (Stopwatch watch = Stopwatch.StartNew(); watch.ElapsedMilliseconds < 1000; Application.DoEvents())
+        {
+            arrows.Add(form.bluearrowPictureBox.Image);
+            bombs.Add(form.bluebombPictureBox.Image);
+        }
+        call("bluebombPictureBox_Click", EventArgs.Empty);
+        Assert.True(arrows.Count >= 4 && bombs.Count >= 4);
+        Assert.Equal(new Rectangle(27, 141, 23, 23), form.mineleftLabel.Bounds);
+        Assert.Equal(8f, form.mineleftLabel.Font.Size);
     }
 
     [Fact]

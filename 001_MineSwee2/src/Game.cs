@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 
 namespace MineSwee___2
 {
@@ -174,7 +175,8 @@ namespace MineSwee___2
             GameGraphics.startArrowAnimate(GameGraphics.ArrowAnimateColor.blue);
 
             GameGraphics.init();
-            GameGraphics.drawBoardOnGraphics(Program.mainForm.backPanel.CreateGraphics());
+            using (Graphics graphics = Program.mainForm.backPanel.CreateGraphics())
+                GameGraphics.drawBoardOnGraphics(graphics);
 
             Program.mainForm.msgbuttonLabel.Visible = false;
             Program.mainForm.messagePictureBox.Visible = false;
@@ -204,7 +206,8 @@ namespace MineSwee___2
                     }
                 }
             GameGraphics.drawUnflaggedMines(drawInfo);
-            GameGraphics.drawBoardOnGraphics(Program.mainForm.backPanel.CreateGraphics());
+            using (Graphics graphics = Program.mainForm.backPanel.CreateGraphics())
+                GameGraphics.drawBoardOnGraphics(graphics);
 
             if (doesOWin)
             {

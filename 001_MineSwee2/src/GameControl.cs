@@ -145,10 +145,13 @@ namespace MineSwee___2
         {
             while (true)
             {
-                if (Program.mainForm.thinkProgressBar.Value == Program.mainForm.thinkProgressBar.Maximum)
-                    Program.mainForm.thinkProgressBar.Maximum += 10;
-                Program.mainForm.thinkProgressBar.Value += 10;
-                Application.DoEvents();
+                Program.mainForm.thinkProgressBar.Invoke((MethodInvoker)delegate     // the bar changes on the form's thread
+                {
+                    if (Program.mainForm.thinkProgressBar.Value == Program.mainForm.thinkProgressBar.Maximum)
+                        Program.mainForm.thinkProgressBar.Maximum += 10;
+                    Program.mainForm.thinkProgressBar.Value += 10;
+                    Application.DoEvents();
+                });
                 Thread.Sleep(100);  // give some time for doEvents() to take effect
             }
         }

@@ -20,6 +20,7 @@ namespace MineSwee___2
 
         // *** BOARD IMAGE CONSTANTS ***
         private static Bitmap boardImage = new Bitmap(16 * gridSize, 16 * gridSize); // the bitmap image of the board (as what is currently dispayed)
+        private static readonly Image   panelbackImage   = Resources.panelback;   // the panel's background, drawn over the board border on every mouse move
         private static readonly Image[] cellImages       = new Image[] 
                                                                 {   Resources.cell_0,  Resources.cell_1, Resources.cell_2, Resources.cell_3, Resources.cell_4, 
                                                                     Resources.cell_5,  Resources.cell_6, Resources.cell_7, Resources.cell_8  };  // the bitmap images of cells 
@@ -88,7 +89,8 @@ namespace MineSwee___2
         // *** "DRAW BOARD ON mainForm.backPanel" + SLEEP: AN EFFECTIVE BUILDING BLOCK FOR ANIMATION ***
         private static void drawBoardSleep(int interval)
         {
-            drawBoardOnGraphics(Program.mainForm.backPanel.CreateGraphics());        // draw the board
+            using (Graphics graphics = Program.mainForm.backPanel.CreateGraphics())
+                drawBoardOnGraphics(graphics);                     // draw the board
             Application.DoEvents();                                // refresh the image immediately
             Thread.Sleep(interval);                                 // sleep for ms
         }
@@ -198,21 +200,25 @@ namespace MineSwee___2
         {
             Font font            = new Font("Verdana", 14f, FontStyle.Bold);                     // font for Title
             Font font2           = new Font("Verdana", 12.5f);                                   // font for Message content
+            SolidBrush brush     = new SolidBrush(Color.FromArgb( 56,  75, 117));                 // colour of both
             targetGraphics.DrawString
-                ( GameControl.currentMessageTitle, font, new SolidBrush(Color.FromArgb( 56,  75, 117)), (Program.mainForm.messagePictureBox.Width - targetGraphics.MeasureString(GameControl.currentMessageTitle, font).Width) / 2,   msgtitleTop);
+                ( GameControl.currentMessageTitle, font, brush, (Program.mainForm.messagePictureBox.Width - targetGraphics.MeasureString(GameControl.currentMessageTitle, font).Width) / 2,   msgtitleTop);
             targetGraphics.DrawString
-                ( GameControl.currentMessage,      font2,new SolidBrush(Color.FromArgb( 56,  75, 117)), (Program.mainForm.messagePictureBox.Width - targetGraphics.MeasureString(GameControl.currentMessage,      font2).Width) / 2, msgmessageTop);
+                ( GameControl.currentMessage,      font2,brush, (Program.mainForm.messagePictureBox.Width - targetGraphics.MeasureString(GameControl.currentMessage,      font2).Width) / 2, msgmessageTop);
                 // X-coordinate for centering text: (full_width_of_area - width_of_string) / 2
+            font.Dispose();
+            font2.Dispose();
+            brush.Dispose();
         }
 
 
         // *** "AUGMENT BOARD BORDER" ***
         public static void augmentBoardBorderOnGraphics(Graphics targetGraphics)
         {
-            targetGraphics.DrawImage(Resources.panelback, 83, 11, new Rectangle( 83, 11, 1, 230), GraphicsUnit.Pixel);
-            targetGraphics.DrawImage(Resources.panelback, 85, 11, new Rectangle( 85, 11, 228,  1), GraphicsUnit.Pixel);
-            targetGraphics.DrawImage(Resources.panelback,389, 11, new Rectangle(389, 11,   1,230), GraphicsUnit.Pixel);
-            targetGraphics.DrawImage(Resources.panelback, 85, 317,new Rectangle( 85,317, 228,  1), GraphicsUnit.Pixel);
+            targetGraphics.DrawImage(panelbackImage, 83, 11, new Rectangle( 83, 11, 1, 306), GraphicsUnit.Pixel);
+            targetGraphics.DrawImage(panelbackImage, 85, 11, new Rectangle( 85, 11, 304,  1), GraphicsUnit.Pixel);
+            targetGraphics.DrawImage(panelbackImage,389, 11, new Rectangle(389, 11,   1,306), GraphicsUnit.Pixel);
+            targetGraphics.DrawImage(panelbackImage, 85, 317,new Rectangle( 85,317, 304,  1), GraphicsUnit.Pixel);
         }
 
 
@@ -260,8 +266,11 @@ namespace MineSwee___2
                 {
                     try
                     {
-                        arrowanimatePictureBox.Image = targetarrowImages[index];
-                        arrowshadowPictureBox.Image  =  arrowshadowImages[index];
+                        arrowanimatePictureBox.Invoke((MethodInvoker)delegate      // the pictures change on the form's thread
+                        {
+                            arrowanimatePictureBox.Image = targetarrowImages[index];
+                            arrowshadowPictureBox.Image  =  arrowshadowImages[index];
+                        });
                         Thread.Sleep(100);
                     }
                     catch(InvalidOperationException)
@@ -272,8 +281,11 @@ namespace MineSwee___2
                 {
                     try
                     {
-                        arrowanimatePictureBox.Image = targetarrowImages[index];
-                        arrowshadowPictureBox.Image  =  arrowshadowImages[index];
+                        arrowanimatePictureBox.Invoke((MethodInvoker)delegate      // the pictures change on the form's thread
+                        {
+                            arrowanimatePictureBox.Image = targetarrowImages[index];
+                            arrowshadowPictureBox.Image  =  arrowshadowImages[index];
+                        });
                         Thread.Sleep(100);
                     }
                     catch(InvalidOperationException)
@@ -309,19 +321,31 @@ namespace MineSwee___2
             {
                 try
                 {
-                    Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_large;
-                    Program.mainForm.bluebombPictureBox.Refresh();
+                    Program.mainForm.bluebombPictureBox.Invoke((MethodInvoker)delegate          // the button changes on the form's thread
+                    {
+                        Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_large;
+                        Program.mainForm.bluebombPictureBox.Refresh();
+                    });
                     Thread.Sleep(250); // this is the longest pause
-                    Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_mid;
-                    Program.mainForm.bluebombPictureBox.Refresh();
+                    Program.mainForm.bluebombPictureBox.Invoke((MethodInvoker)delegate
+                    {
+                        Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_mid;
+                        Program.mainForm.bluebombPictureBox.Refresh();
+                    });
                     Thread.Sleep(100);
-                    Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_small;
-                    Program.mainForm.bluebombPictureBox.Refresh();
+                    Program.mainForm.bluebombPictureBox.Invoke((MethodInvoker)delegate
+                    {
+                        Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_small;
+                        Program.mainForm.bluebombPictureBox.Refresh();
+                    });
                     Thread.Sleep(100);
-                    Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_mid;
-                    Program.mainForm.bluebombPictureBox.Refresh();
+                    Program.mainForm.bluebombPictureBox.Invoke((MethodInvoker)delegate
+                    {
+                        Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_mid;
+                        Program.mainForm.bluebombPictureBox.Refresh();
+                    });
                     Thread.Sleep(100);
-                    Application.DoEvents();    // let the user drag the cursor
+                    Program.mainForm.bluebombPictureBox.Invoke((MethodInvoker)Application.DoEvents);    // let the user drag the cursor
                 }
                 catch (InvalidOperationException)
                 {
@@ -374,7 +398,9 @@ namespace MineSwee___2
             Program.mainForm.mineleftLabel.Size  = displaySize;
             Program.mainForm.mineleftLabel.Location = displayPoint;
             Program.mainForm.mineleftLabel.Text  = numMineLeft.ToString();
+            Font previousFont = Program.mainForm.mineleftLabel.Font;          // released once replaced
             Program.mainForm.mineleftLabel.Font  = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, oringalLabelFontSize, Program.mainForm.mineleftLabel.Font.Style);
+            previousFont.Dispose();
             previousBombLeftAnimationThread = new Thread(bombleftanimate);
             previousBombLeftAnimationThread.Start();
         }
@@ -391,10 +417,15 @@ namespace MineSwee___2
                 {
                     try
                     {
-                        Program.mainForm.mineleftLabel.Image     = bombleftImage[m];
-                        Program.mainForm.mineleftLabel.Font      = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, Program.mainForm.mineleftLabel.Font.Size + 1, Program.mainForm.mineleftLabel.Font.Style);
-                        Program.mainForm.mineleftLabel.Refresh();
-                        Application.DoEvents();
+                        Program.mainForm.mineleftLabel.Invoke((MethodInvoker)delegate      // the counter changes on the form's thread
+                        {
+                            Font previousFont = Program.mainForm.mineleftLabel.Font;
+                            Program.mainForm.mineleftLabel.Image     = bombleftImage[m];
+                            Program.mainForm.mineleftLabel.Font      = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, Program.mainForm.mineleftLabel.Font.Size + 1, Program.mainForm.mineleftLabel.Font.Style);
+                            previousFont.Dispose();
+                            Program.mainForm.mineleftLabel.Refresh();
+                            Application.DoEvents();
+                        });
                         Thread.Sleep(20);
                     }
                     catch(InvalidOperationException)
@@ -405,23 +436,36 @@ namespace MineSwee___2
                 {
                     try
                     {
-                        Program.mainForm.mineleftLabel.Image = bombleftImage[m];
-                        Program.mainForm.mineleftLabel.Font  = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, Program.mainForm.mineleftLabel.Font.Size - 1, Program.mainForm.mineleftLabel.Font.Style);
-                        Program.mainForm.mineleftLabel.Refresh();
-                        Application.DoEvents();
+                        Program.mainForm.mineleftLabel.Invoke((MethodInvoker)delegate
+                        {
+                            Font previousFont = Program.mainForm.mineleftLabel.Font;
+                            Program.mainForm.mineleftLabel.Image = bombleftImage[m];
+                            Program.mainForm.mineleftLabel.Font  = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, Program.mainForm.mineleftLabel.Font.Size - 1, Program.mainForm.mineleftLabel.Font.Style);
+                            previousFont.Dispose();
+                            Program.mainForm.mineleftLabel.Refresh();
+                            Application.DoEvents();
+                        });
                         Thread.Sleep(40);
                     }
                     catch(InvalidOperationException)
                     {
                     }
                 }
-                Program.mainForm.mineleftLabel.Image         = Resources.symbol_20;
-                Program.mainForm.mineleftLabel.Location      = originalPoint;
-                Program.mainForm.mineleftLabel.Size          = originalSize;                    // set their original look
-                Program.mainForm.mineleftLabel.Font          = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, oringalLabelFontSize, Program.mainForm.mineleftLabel.Font.Style);
-                Program.mainForm.mineleftLabel.Refresh();
+                Program.mainForm.mineleftLabel.Invoke((MethodInvoker)delegate
+                {
+                    Font previousFont = Program.mainForm.mineleftLabel.Font;
+                    Program.mainForm.mineleftLabel.Image         = Resources.symbol_20;
+                    Program.mainForm.mineleftLabel.Location      = originalPoint;
+                    Program.mainForm.mineleftLabel.Size          = originalSize;                    // set their original look
+                    Program.mainForm.mineleftLabel.Font          = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, oringalLabelFontSize, Program.mainForm.mineleftLabel.Font.Style);
+                    previousFont.Dispose();
+                    Program.mainForm.mineleftLabel.Refresh();
+                });
             }
             catch (System.Threading.ThreadAbortException)
+            {
+            }
+            catch (InvalidOperationException)           // the form closed before the counter was back
             {
             }
         }

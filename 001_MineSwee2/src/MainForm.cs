@@ -10,6 +10,8 @@ namespace MineSwee___2
 	{
 		private ElementPosition previousMouseCrosshairPosition = new ElementPosition(-1, 0);
 
+		private readonly Cursor blankCursor = new Cursor(new MemoryStream(Resources.blankcursor));
+
 		public MainForm()
 		{
 			this.InitializeComponent();
@@ -45,6 +47,7 @@ namespace MineSwee___2
 			AboutForm aboutForm = new AboutForm();
 			GameSounds.play(GameSounds.Sounds.Tick);
 			aboutForm.ShowDialog();
+			aboutForm.Dispose();
 		}
 
 		private void cpDifficultyMinValidGenTrackBar_ValueChanged(object sender, EventArgs e)
@@ -197,7 +200,7 @@ namespace MineSwee___2
 				this.backPanel.Paint -= backPanel_Paint;
 				if (e.X >= GameGraphics.boardOriginal.X && e.X < GameGraphics.boardEnd.X && e.Y >= GameGraphics.boardOriginal.Y && e.Y < GameGraphics.boardEnd.Y)
 				{
-					this.backPanel.Cursor = new Cursor(new MemoryStream(Resources.blankcursor));
+					this.backPanel.Cursor = this.blankCursor;
 					ElementPosition mouseCrosshairPosition = new ElementPosition((e.Y - GameGraphics.boardOriginal.Y) / 19, (e.X - GameGraphics.boardOriginal.X) / 19);
 					if (GameControl.isBombCursorBeingUsed)
 					{
@@ -241,6 +244,7 @@ namespace MineSwee___2
 				}
 				this.backPanel.Paint += backPanel_Paint;
 			}
+			graphics.Dispose();
 		}
 
 		private void backPanel_MouseLeave(object sender, EventArgs e)
@@ -593,7 +597,8 @@ namespace MineSwee___2
 		{
 			GameSounds.playSync(GameSounds.Sounds.Tick);
 			Game.newGame(false);
-			GameGraphics.drawBoardOnGraphics(this.backPanel.CreateGraphics());
+			using (Graphics graphics = this.backPanel.CreateGraphics())
+				GameGraphics.drawBoardOnGraphics(graphics);
 		}
 
 		private void msgbuttonLabel_MouseEnter(object sender, EventArgs e)

@@ -17,7 +17,7 @@ namespace MineSwee___2
         #region USER METHODS
         // ***************** USER COMMANDS *****************
 
-        [MTAThread]
+        [STAThread]
         static void Main()
         {
             try
