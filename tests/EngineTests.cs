@@ -7,6 +7,7 @@ public class EngineTests
 {
     static uint Solve(string board, int minValidGen, int maxThinkTime, out float[,] probabilityMine, out float[,] probabilityZeroMineAround)
     {
+        System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = true;   // the thinking bar changes on the form's thread
         Program.mainform = new mainForm();
         Program.mainform.Show();
         Program.mainform.minValidGenTrackBar.Value = minValidGen;

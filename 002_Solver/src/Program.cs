@@ -27,8 +27,8 @@ namespace Solver
         [STAThread]
         static void Main()
         {           
-            // Lets SolverControl change the progress bar from its own thread without the
-            // cross-thread check throwing.
+            // A control changed from another thread does not throw; SolverControl hands its
+            // progress-bar changes to this thread through Invoke.
             Control.CheckForIllegalCrossThreadCalls = false;
 			Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

@@ -207,6 +207,7 @@ namespace Solver
 		{
 			AboutForm aboutForm = new AboutForm();
 			aboutForm.ShowDialog();
+			aboutForm.Dispose();
 		}
 		
 	}
