@@ -45,7 +45,7 @@ namespace MineSwee___2
 			base.AcceptButton = this.okButton;
 			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.BackgroundImage = (Image)Properties.Resources.AboutBackground;
+			this.BackgroundImage = Properties.Resources.AboutBackground;
 			base.ClientSize = new Size(400, 300);
 			base.Controls.Add(this.nameLabel);
 			base.Controls.Add(this.okButton);

@@ -146,7 +146,7 @@ namespace MineSwee___2
 			this.soundButton.BackColor = Color.Transparent;
 			this.soundButton.FlatAppearance.BorderSize = 0;
 			this.soundButton.FlatStyle = FlatStyle.Flat;
-			this.soundButton.Image = (Image)Properties.Resources.SoundOnIcon;
+			this.soundButton.Image = Properties.Resources.SoundOnIcon;
 			this.soundButton.Location = new Point(343, 338);
 			this.soundButton.Name = "soundButton";
 			this.soundButton.Size = new Size(24, 24);
@@ -157,7 +157,7 @@ namespace MineSwee___2
 			this.aboutButton.BackColor = Color.Transparent;
 			this.aboutButton.FlatAppearance.BorderSize = 0;
 			this.aboutButton.FlatStyle = FlatStyle.Flat;
-			this.aboutButton.Image = (Image)Properties.Resources.AboutButtonIcon;
+			this.aboutButton.Image = Properties.Resources.AboutButtonIcon;
 			this.aboutButton.ImageAlign = ContentAlignment.BottomRight;
 			this.aboutButton.Location = new Point(373, 339);
 			this.aboutButton.Name = "aboutButton";
@@ -313,7 +313,7 @@ namespace MineSwee___2
 			this.thinkProgressBar.TabIndex = 6;
 			this.thinkProgressBar.Visible = false;
 			this.backPanel.BackColor = Color.Transparent;
-			this.backPanel.BackgroundImage = (Image)Properties.Resources.panelback;
+			this.backPanel.BackgroundImage = Properties.Resources.panelback;
 			this.backPanel.Controls.Add(this.bluearrowshadowPictureBox);
 			this.backPanel.Controls.Add(this.redarrowshadowPictureBox);
 			this.backPanel.Controls.Add(this.bluearrowPictureBox);
@@ -354,14 +354,14 @@ namespace MineSwee___2
 			this.redarrowshadowPictureBox.TabIndex = 22;
 			this.redarrowshadowPictureBox.TabStop = false;
 			this.redarrowshadowPictureBox.Visible = false;
-			this.bluearrowPictureBox.Image = (Image)Properties.Resources.arrow_blue;
+			this.bluearrowPictureBox.Image = Properties.Resources.arrow_blue;
 			this.bluearrowPictureBox.Location = new Point(5, 177);
 			this.bluearrowPictureBox.Name = "bluearrowPictureBox";
 			this.bluearrowPictureBox.Size = new Size(23, 20);
 			this.bluearrowPictureBox.TabIndex = 21;
 			this.bluearrowPictureBox.TabStop = false;
 			this.bluearrowPictureBox.Visible = false;
-			this.redarrowPictureBox.Image = (Image)Properties.Resources.arrow_red;
+			this.redarrowPictureBox.Image = Properties.Resources.arrow_red;
 			this.redarrowPictureBox.Location = new Point(5, 18);
 			this.redarrowPictureBox.Name = "redarrowPictureBox";
 			this.redarrowPictureBox.Size = new Size(23, 20);
@@ -372,7 +372,7 @@ namespace MineSwee___2
 			this.msgbuttonLabel.Cursor = Cursors.Hand;
 			this.msgbuttonLabel.Font = new Font("Arial Black", 8.75f, FontStyle.Bold);
 			this.msgbuttonLabel.ForeColor = Color.White;
-			this.msgbuttonLabel.Image = (Image)Properties.Resources.symbol_25_26_27;
+			this.msgbuttonLabel.Image = Properties.Resources.symbol_25_26_27;
 			this.msgbuttonLabel.Location = new Point(192, 191);
 			this.msgbuttonLabel.Name = "msgbuttonLabel";
 			this.msgbuttonLabel.Size = new Size(94, 34);
@@ -386,7 +386,7 @@ namespace MineSwee___2
 			this.msgbuttonLabel.MouseEnter += msgbuttonLabel_MouseEnter;
 			this.msgbuttonLabel.MouseUp += msgbuttonLabel_MouseUp;
 			this.messagePictureBox.Cursor = Cursors.Default;
-			this.messagePictureBox.Image = (Image)Properties.Resources.symbol_21_22;
+			this.messagePictureBox.Image = Properties.Resources.symbol_21_22;
 			this.messagePictureBox.Location = new Point(131, 99);
 			this.messagePictureBox.Name = "messagePictureBox";
 			this.messagePictureBox.Size = new Size(216, 134);
@@ -397,7 +397,7 @@ namespace MineSwee___2
 			this.newgameLabel.Cursor = Cursors.Hand;
 			this.newgameLabel.Font = new Font("Arial Black", 6.75f, FontStyle.Bold);
 			this.newgameLabel.ForeColor = Color.White;
-			this.newgameLabel.Image = (Image)Properties.Resources.symbol_18;
+			this.newgameLabel.Image = Properties.Resources.symbol_18;
 			this.newgameLabel.Location = new Point(3, 302);
 			this.newgameLabel.Name = "newgameLabel";
 			this.newgameLabel.Size = new Size(70, 28);
@@ -411,16 +411,16 @@ namespace MineSwee___2
 			this.newgameLabel.MouseUp += newgameLabel_MouseUp;
 			this.mineleftLabel.Font = new Font("Arial Black", 8f);
 			this.mineleftLabel.ForeColor = Color.White;
-			this.mineleftLabel.Image = (Image)Properties.Resources.symbol_20;
+			this.mineleftLabel.Image = Properties.Resources.symbol_20;
 			this.mineleftLabel.Location = new Point(27, 141);
 			this.mineleftLabel.Name = "mineleftLabel";
 			this.mineleftLabel.Size = new Size(23, 23);
 			this.mineleftLabel.TabIndex = 17;
 			this.mineleftLabel.TextAlign = ContentAlignment.MiddleCenter;
-			this.bluebombPictureBox.BackgroundImage = (Image)Properties.Resources.bomb_red_cantuse;
+			this.bluebombPictureBox.BackgroundImage = Properties.Resources.bomb_red_cantuse;
 			this.bluebombPictureBox.Cursor = Cursors.Hand;
 			this.bluebombPictureBox.Enabled = false;
-			this.bluebombPictureBox.Image = (Image)Properties.Resources.bomb_blue_cantuse;
+			this.bluebombPictureBox.Image = Properties.Resources.bomb_blue_cantuse;
 			this.bluebombPictureBox.Location = new Point(41, 276);
 			this.bluebombPictureBox.Name = "bluebombPictureBox";
 			this.bluebombPictureBox.Size = new Size(28, 20);
@@ -431,7 +431,7 @@ namespace MineSwee___2
 			this.bluebombPictureBox.MouseDown += bluebombPictureBox_MouseDown;
 			this.bluebombPictureBox.MouseUp += bluebombPictureBox_MouseUp;
 			this.bluebombPictureBox.MouseEnter += bluebombPictureBox_MouseEnter;
-			this.redbombPictureBox.BackgroundImage = (Image)Properties.Resources.bomb_red_cantuse;
+			this.redbombPictureBox.BackgroundImage = Properties.Resources.bomb_red_cantuse;
 			this.redbombPictureBox.Enabled = false;
 			this.redbombPictureBox.Location = new Point(41, 118);
 			this.redbombPictureBox.Name = "redbombPictureBox";
@@ -513,7 +513,7 @@ namespace MineSwee___2
 			this.AutoScaleDimensions = new SizeF(6f, 13f);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = Color.LightSteelBlue;
-			this.BackgroundImage = (Image)Properties.Resources.MainBackground;
+			this.BackgroundImage = Properties.Resources.MainBackground;
 			this.BackgroundImageLayout = ImageLayout.Stretch;
 			base.ClientSize = new Size(400, 505);
 			base.Controls.Add(this.thinkingLabel);

@@ -30,12 +30,12 @@ namespace MineSwee___2
 			this.cpUserBombCheckBox.Checked = Settings.Default.UseBomb;
 			if (Settings.Default.PlaySounds)
 			{
-				this.soundButton.Image = (Image)Resources.SoundOnIcon;
+				this.soundButton.Image = Resources.SoundOnIcon;
 				this.toolTip.SetToolTip(this.soundButton, "Turn sounds off");
 			}
 			else
 			{
-				this.soundButton.Image = (Image)Resources.SoundOffIcon;
+				this.soundButton.Image = Resources.SoundOffIcon;
 				this.toolTip.SetToolTip(this.soundButton, "Turn sounds on");
 			}
 			GameGraphics.init();
@@ -62,7 +62,7 @@ namespace MineSwee___2
 
 		private void cpDifficultyMaxThinkTimeTrackBar_ValueChanged(object sender, EventArgs e)
 		{
-			this.cpDifficultyMaxThinkTimeLabel.Text = "Maximum time of thinking (seconds): " + ((double)this.cpDifficultyMaxThinkTimeTrackBar.Value / 10.0).ToString("0.0");
+			this.cpDifficultyMaxThinkTimeLabel.Text = "Maximum time of thinking (seconds): " + (this.cpDifficultyMaxThinkTimeTrackBar.Value / 10.0).ToString("0.0");
 			if (this.cpDifficultyCustomRadioButton.Checked)
 			{
 				Settings.Default.MaxThinkTimeCustom = this.cpDifficultyMaxThinkTimeTrackBar.Value;
@@ -76,12 +76,12 @@ namespace MineSwee___2
 			Settings.Default.Save();
 			if (Settings.Default.PlaySounds)
 			{
-				this.soundButton.Image = (Image)Resources.SoundOnIcon;
+				this.soundButton.Image = Resources.SoundOnIcon;
 				this.toolTip.SetToolTip(this.soundButton, "Turn sounds off");
 			}
 			else
 			{
-				this.soundButton.Image = (Image)Resources.SoundOffIcon;
+				this.soundButton.Image = Resources.SoundOffIcon;
 				this.toolTip.SetToolTip(this.soundButton, "Turn sounds on");
 			}
 			GameSounds.play(GameSounds.Sounds.Tick);
@@ -287,7 +287,7 @@ namespace MineSwee___2
 						}
 					}
 					GameGraphics.stopBombButtonAnimate();
-					this.bluebombPictureBox.Image = (Image)Resources.bomb_blue_used;
+					this.bluebombPictureBox.Image = Resources.bomb_blue_used;
 					Game.isBombUsedPlayer = true;
 					foreach (Game.GridInfo info in queueEx)
 					{
@@ -418,7 +418,7 @@ namespace MineSwee___2
 								queueEx2 += Game.openGrid(mouseCrosshairPosition.row + i, mouseCrosshairPosition.col + j, true);
 							}
 						}
-						this.redbombPictureBox.Image = (Image)Resources.bomb_red_used;
+						this.redbombPictureBox.Image = Resources.bomb_red_used;
 						Game.isBombUsedO = true;
 						foreach (Game.GridInfo info3 in queueEx2)
 						{

@@ -123,9 +123,9 @@ namespace Solver
                                     if(j+dj >= 0 && j+dj < Core.BoardSize)
                                         if(!(di == 0 && dj == 0))
                                         {
-                                            if(board[(UInt32)((Int32)i+di), (UInt32)((Int32)j+dj)] == 10)
+                                            if(board[i+di, j+dj] == 10)
                                                 badMines++;
-                                            else if(board[(UInt32)((Int32)i+di), (UInt32)((Int32)j+dj)] == 9)
+                                            else if(board[i+di, j+dj] == 9)
                                                 unknown++;
                                         }
                         

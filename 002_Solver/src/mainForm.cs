@@ -182,7 +182,7 @@ namespace Solver
 		void maxThinkTimeTrackBar_ValueChanged(object sender, EventArgs e)
 		{
 			// The slider counts tenths of a second, so a value of 80 shows as 8.0.
-			this.maxThinkTimeLabel.Text = "Maximum time of thinking (seconds): " + ((Double)(this.maxThinkTimeTrackBar.Value / 10.0)).ToString("0.0");
+			this.maxThinkTimeLabel.Text = "Maximum time of thinking (seconds): " + (this.maxThinkTimeTrackBar.Value / 10.0).ToString("0.0");
 			Properties.Settings.Default.MaxThinkTime = (UInt32)this.maxThinkTimeTrackBar.Value;
 			Properties.Settings.Default.Save();
 		}
