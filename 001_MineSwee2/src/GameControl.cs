@@ -136,8 +136,8 @@ namespace MineSwee___2
 
         public static void updateNumMineLeft()
         {
-            if (Program.mainForm.mineleftLabel.Text != (51 - Game.numMineFlaggedO - Game.numMineFlaggedPlayer).ToString())
-                GameGraphics.startBombLeftAnimate(51 - Game.numMineFlaggedO - Game.numMineFlaggedPlayer);
+            if (Program.mainForm.mineleftLabel.Text != (Game.TotalMineNum - Game.numMineFlaggedO - Game.numMineFlaggedPlayer).ToString())
+                GameGraphics.startBombLeftAnimate(Game.TotalMineNum - Game.numMineFlaggedO - Game.numMineFlaggedPlayer);
         }
 
 

@@ -19,7 +19,7 @@ namespace MineSwee___2
 
 
         // *** BOARD IMAGE CONSTANTS ***
-        private static Bitmap boardImage = new Bitmap(16 * gridSize, 16 * gridSize); // the bitmap image of the board (as what is currently dispayed)
+        private static Bitmap boardImage = new Bitmap(Game.BoardSize * gridSize, Game.BoardSize * gridSize); // the bitmap image of the board (as what is currently dispayed)
         private static readonly Image   panelbackImage   = Resources.panelback;   // the panel's background, drawn over the board border on every mouse move
         private static readonly Image[] cellImages       = new Image[] 
                                                                 {   Resources.cell_0,  Resources.cell_1, Resources.cell_2, Resources.cell_3, Resources.cell_4, 
@@ -62,11 +62,11 @@ namespace MineSwee___2
         // *** BOARD INITIALIZATION METHOD ***
         public static void init()
         {
-            boardImage         = new Bitmap(16 * gridSize, 16 * gridSize);
+            boardImage         = new Bitmap(Game.BoardSize * gridSize, Game.BoardSize * gridSize);
             boardImageGraphics = Graphics.FromImage(boardImage);
             Random rnd         = new Random();
-            for (int dy = 1, y = 0; dy <= 16; dy++, y += gridSize)
-                for (int dx = 1, x = 0; dx <= 16; dx++, x += gridSize)
+            for (int dy = 1, y = 0; dy <= Game.BoardSize; dy++, y += gridSize)
+                for (int dx = 1, x = 0; dx <= Game.BoardSize; dx++, x += gridSize)
                     switch (rnd.Next(1, 4 + 1))       // randomly pick an unopened cell image
                     {
                         case 1:  boardImageGraphics.DrawImage(Resources.cell_unopened_a, x, y); break;
@@ -112,12 +112,12 @@ namespace MineSwee___2
                         int s = gridSize - d;
                         boardImageGraphics.DrawImage(cellImages[targetGrid.info], targetGrid.col * gridSize + d, targetGrid.row * gridSize + d, s, s);
                     }
-                    else if (targetGrid.info == 10)                            // *** DRAW BLUE FLAGS ***        
+                    else if (targetGrid.info == Game.GridInfo.BlueFlag)                     // *** DRAW BLUE FLAGS ***        
                     {
                         boardImageGraphics.DrawImage(blueflagImages[times], targetGrid.col * gridSize, targetGrid.row * gridSize);
                         is_flags_present = true;
                     }
-                    else if (targetGrid.info == 9)                             // *** DRAW RED FLAGS ***  
+                    else if (targetGrid.info == Game.GridInfo.RedFlag)                      // *** DRAW RED FLAGS ***  
                     {
                         boardImageGraphics.DrawImage(redflagImages[times], targetGrid.col * gridSize, targetGrid.row * gridSize);
                         is_flags_present = true;
@@ -130,11 +130,11 @@ namespace MineSwee___2
                 {
                     foreach (Game.GridInfo targetGrid in grids)
                     {
-                        if (targetGrid.info == 9)                                  // *** DRAW RED FLAGS ***        
+                        if (targetGrid.info == Game.GridInfo.RedFlag)                       // *** DRAW RED FLAGS ***        
                         {
                             boardImageGraphics.DrawImage(redflagImages[10 - times], targetGrid.col * gridSize, targetGrid.row * gridSize);
                         }
-                        else if (targetGrid.info == 10)                            // *** DRAW BLUE FLAGS ***  
+                        else if (targetGrid.info == Game.GridInfo.BlueFlag)                 // *** DRAW BLUE FLAGS ***  
                         {
                             boardImageGraphics.DrawImage(blueflagImages[10 - times], targetGrid.col * gridSize, targetGrid.row * gridSize);
                         }

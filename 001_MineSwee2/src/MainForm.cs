@@ -201,7 +201,7 @@ namespace MineSwee___2
 				if (e.X >= GameGraphics.boardOriginal.X && e.X < GameGraphics.boardEnd.X && e.Y >= GameGraphics.boardOriginal.Y && e.Y < GameGraphics.boardEnd.Y)
 				{
 					this.backPanel.Cursor = this.blankCursor;
-					ElementPosition mouseCrosshairPosition = new ElementPosition((e.Y - GameGraphics.boardOriginal.Y) / 19, (e.X - GameGraphics.boardOriginal.X) / 19);
+					ElementPosition mouseCrosshairPosition = new ElementPosition((e.Y - GameGraphics.boardOriginal.Y) / GameGraphics.gridSize, (e.X - GameGraphics.boardOriginal.X) / GameGraphics.gridSize);
 					if (GameControl.isBombCursorBeingUsed)
 					{
 						if (mouseCrosshairPosition.row < 2)
@@ -259,7 +259,7 @@ namespace MineSwee___2
 				this.backPanel.Paint -= backPanel_Paint;
 				this.backPanel.MouseMove -= backPanel_MouseMove;
 				GameControl.isCursorClickable = false;
-				ElementPosition mouseCrosshairPosition = new ElementPosition((e.Y - GameGraphics.boardOriginal.Y) / 19, (e.X - GameGraphics.boardOriginal.X) / 19);
+				ElementPosition mouseCrosshairPosition = new ElementPosition((e.Y - GameGraphics.boardOriginal.Y) / GameGraphics.gridSize, (e.X - GameGraphics.boardOriginal.X) / GameGraphics.gridSize);
 				QueueEx<Game.GridInfo> queueEx = new QueueEx<Game.GridInfo>();
 				if (GameControl.isBombCursorBeingUsed)
 				{
@@ -291,7 +291,7 @@ namespace MineSwee___2
 					Game.isBombUsedPlayer = true;
 					foreach (Game.GridInfo info in queueEx)
 					{
-						if (info.info == 10)
+						if (info.info == Game.GridInfo.BlueFlag)
 						{
 							Game.numMineFlaggedPlayer++;
 						}
@@ -309,7 +309,7 @@ namespace MineSwee___2
 					queueEx = new QueueEx<Game.GridInfo>(Game.openGrid(mouseCrosshairPosition.row, mouseCrosshairPosition.col, false));
 					foreach (Game.GridInfo info2 in queueEx)
 					{
-						if (info2.info == 10)
+						if (info2.info == Game.GridInfo.BlueFlag)
 						{
 							Game.numMineFlaggedPlayer++;
 						}
@@ -422,7 +422,7 @@ namespace MineSwee___2
 						Game.isBombUsedO = true;
 						foreach (Game.GridInfo info3 in queueEx2)
 						{
-							if (info3.info == 9)
+							if (info3.info == Game.GridInfo.RedFlag)
 							{
 								Game.numMineFlaggedO++;
 							}
@@ -449,7 +449,7 @@ namespace MineSwee___2
 						queueEx2 = new QueueEx<Game.GridInfo>(Game.openGrid(mouseCrosshairPosition.row, mouseCrosshairPosition.col, true));
 						foreach (Game.GridInfo info4 in queueEx2)
 						{
-							if (info4.info == 9)
+							if (info4.info == Game.GridInfo.RedFlag)
 							{
 								Game.numMineFlaggedO++;
 							}
