@@ -85,7 +85,7 @@ public class SolverTests
     [InlineData(true, true, "Error", 2u, 5u, 1u)]
     [InlineData(false, false, "Pass", 0u, 0u, 0u)]
     public void BoardCheckReportsTheClueBeforeTheMineTotal(bool tooManyMines, bool badClue, string expected,
-                                                         uint row, uint col, uint parameter4)
+                                                         uint row, uint col, uint numMines)
     {
         char[] board = Board(2, 5, '0', 2, 6, '+').ToCharArray();
         if (!badClue)
@@ -94,7 +94,7 @@ public class SolverTests
             board[100 + k] = '+';
         uint rowInvalid, colInvalid, number;
         Assert.Equal(expected, "" + Core.validateBoardString(new string(board), out rowInvalid, out colInvalid, out number));
-        Assert.Equal(new[] { row, col, parameter4 }, new[] { rowInvalid, colInvalid, number });
+        Assert.Equal(new[] { row, col, numMines }, new[] { rowInvalid, colInvalid, number });
     }
 
     [Fact]

@@ -263,9 +263,8 @@ namespace MineSwee___2
             if (!board.grid[row, col].opened)
             {
                 QueueEx<GridInfo> toPop = new QueueEx<GridInfo>();
-                GridInfo tmpInfo = new GridInfo(row, col, board.grid[row, col].mined ? (isOpenerO ? GridInfo.RedFlag : GridInfo.BlueFlag) : board.numMinesAround(row, col));
+                toPop.Enqueue(new GridInfo(row, col, board.grid[row, col].mined ? (isOpenerO ? GridInfo.RedFlag : GridInfo.BlueFlag) : board.numMinesAround(row, col)));
                 board.grid[row, col].opened = true;
-                toPop.Enqueue(tmpInfo);
                 if (!board.grid[row, col].mined && board.numMinesAround(row, col) == 0)
                 {
                     for (Int32 i = -1; i <= 1; i++)

@@ -391,7 +391,7 @@ namespace MineSwee___2
         {
             Point displayPoint        = new Point(21, 135);                   // the display location of the enlarged label
             Size  displaySize         = new Size(35, 35);                     // the size of the enlarged label
-            float oringalLabelFontSize= 8.0f;                                 // font size of mineleftLabel
+            float originalLabelFontSize= 8.0f;                                 // font size of mineleftLabel
             if(previousBombLeftAnimationThread != null)                       // stop the previous animation cycle
                 previousBombLeftAnimationThread.Abort();
             Program.mainForm.mineleftLabel.Image = Resources.symbol_20_bg;
@@ -399,7 +399,7 @@ namespace MineSwee___2
             Program.mainForm.mineleftLabel.Location = displayPoint;
             Program.mainForm.mineleftLabel.Text  = numMineLeft.ToString();
             Font previousFont = Program.mainForm.mineleftLabel.Font;          // released once replaced
-            Program.mainForm.mineleftLabel.Font  = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, oringalLabelFontSize, Program.mainForm.mineleftLabel.Font.Style);
+            Program.mainForm.mineleftLabel.Font  = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, originalLabelFontSize, Program.mainForm.mineleftLabel.Font.Style);
             previousFont.Dispose();
             previousBombLeftAnimationThread = new Thread(bombleftanimate);
             previousBombLeftAnimationThread.Start();
@@ -411,7 +411,7 @@ namespace MineSwee___2
             {
                 Point originalPoint          = new Point(27, 141);           // the label's original location
                 Size  originalSize           = new Size(23, 23);             // the label's original size
-                float oringalLabelFontSize   = 8.0f;                         // the font size of mineleftLabel
+                float originalLabelFontSize   = 8.0f;                         // the font size of mineleftLabel
                 Image[] bombleftImage        = new Image[] { Resources.symbol_20_bg, Resources.symbol_20_bg_p4, Resources.symbol_20_bg_p8, Resources.symbol_20_bg_p12};
                 for (int m = 1; m <= 3; ++m )  // 1 <= index <= 3
                 {
@@ -457,7 +457,7 @@ namespace MineSwee___2
                     Program.mainForm.mineleftLabel.Image         = Resources.symbol_20;
                     Program.mainForm.mineleftLabel.Location      = originalPoint;
                     Program.mainForm.mineleftLabel.Size          = originalSize;                    // set their original look
-                    Program.mainForm.mineleftLabel.Font          = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, oringalLabelFontSize, Program.mainForm.mineleftLabel.Font.Style);
+                    Program.mainForm.mineleftLabel.Font          = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, originalLabelFontSize, Program.mainForm.mineleftLabel.Font.Style);
                     previousFont.Dispose();
                     Program.mainForm.mineleftLabel.Refresh();
                 });

@@ -260,7 +260,7 @@ namespace MineSwee___2
 				this.backPanel.MouseMove -= backPanel_MouseMove;
 				GameControl.isCursorClickable = false;
 				ElementPosition mouseCrosshairPosition = new ElementPosition((e.Y - GameGraphics.boardOriginal.Y) / GameGraphics.gridSize, (e.X - GameGraphics.boardOriginal.X) / GameGraphics.gridSize);
-				QueueEx<Game.GridInfo> queueEx = new QueueEx<Game.GridInfo>();
+				QueueEx<Game.GridInfo> openedGridsPlayer = new QueueEx<Game.GridInfo>();
 				if (GameControl.isBombCursorBeingUsed)
 				{
 					if (mouseCrosshairPosition.row < 2)
@@ -283,13 +283,13 @@ namespace MineSwee___2
 					{
 						for (int j = -2; j <= 2; j++)
 						{
-							queueEx += Game.openGrid(mouseCrosshairPosition.row + i, mouseCrosshairPosition.col + j, false);
+							openedGridsPlayer += Game.openGrid(mouseCrosshairPosition.row + i, mouseCrosshairPosition.col + j, false);
 						}
 					}
 					GameGraphics.stopBombButtonAnimate();
 					this.bluebombPictureBox.Image = Resources.bomb_blue_used;
 					Game.isBombUsedPlayer = true;
-					foreach (Game.GridInfo info in queueEx)
+					foreach (Game.GridInfo info in openedGridsPlayer)
 					{
 						if (info.info == Game.GridInfo.BlueFlag)
 						{
@@ -306,10 +306,10 @@ namespace MineSwee___2
 						this.backPanel.MouseMove += backPanel_MouseMove;
 						return;
 					}
-					queueEx = new QueueEx<Game.GridInfo>(Game.openGrid(mouseCrosshairPosition.row, mouseCrosshairPosition.col, false));
-					foreach (Game.GridInfo info2 in queueEx)
+					openedGridsPlayer = new QueueEx<Game.GridInfo>(Game.openGrid(mouseCrosshairPosition.row, mouseCrosshairPosition.col, false));
+					foreach (Game.GridInfo info in openedGridsPlayer)
 					{
-						if (info2.info == Game.GridInfo.BlueFlag)
+						if (info.info == Game.GridInfo.BlueFlag)
 						{
 							Game.numMineFlaggedPlayer++;
 						}
@@ -335,7 +335,7 @@ namespace MineSwee___2
 				}
 				GameControl.updateNumMineLeft();
 				GameControl.blueCrosshairPos = new ElementPosition(mouseCrosshairPosition.row, mouseCrosshairPosition.col);
-				GameGraphics.openGrids(queueEx.ToArray());
+				GameGraphics.openGrids(openedGridsPlayer.ToArray());
 				if (GameControl.isBombCursorBeingUsed)
 				{
 					GameControl.isBombCursorBeingUsed = false;
@@ -363,14 +363,14 @@ namespace MineSwee___2
 					GameControl.isCursorClickable = true;
 					if (Game.numMineFlaggedPlayer > 20)
 					{
-						int num = 26 - Game.numMineFlaggedPlayer;
-						if (num == 1)
+						int numMineToWin = 26 - Game.numMineFlaggedPlayer;
+						if (numMineToWin == 1)
 						{
 							GameControl.setStatusBlue("1 more mine to win!");
 						}
 						else
 						{
-							GameControl.setStatusBlue(num + " more mines to win!");
+							GameControl.setStatusBlue(numMineToWin + " more mines to win!");
 						}
 					}
 					this.backPanel.Paint += backPanel_Paint;
@@ -387,14 +387,14 @@ namespace MineSwee___2
 					GameControl.setStatusBlue();
 					if (Game.numMineFlaggedO > 20)
 					{
-						int num = 26 - Game.numMineFlaggedO;
-						if (num == 1)
+						int numMineToWin = 26 - Game.numMineFlaggedO;
+						if (numMineToWin == 1)
 						{
 							GameControl.setStatusRed("1 more mine to win!");
 						}
 						else
 						{
-							GameControl.setStatusRed(num + " more mines to win!");
+							GameControl.setStatusRed(numMineToWin + " more mines to win!");
 						}
 					}
 					else
@@ -408,35 +408,35 @@ namespace MineSwee___2
 					}
 					Core.calBestPos(out uint row, out uint col, Game.getBoard(), ref bombStatus);
 					mouseCrosshairPosition = new ElementPosition((int)row, (int)col);
-					QueueEx<Game.GridInfo> queueEx2 = new QueueEx<Game.GridInfo>();
+					QueueEx<Game.GridInfo> openedGridsO = new QueueEx<Game.GridInfo>();
 					if (bombStatus == Core.BombStatus.BombUsed)
 					{
 						for (int i = -2; i <= 2; i++)
 						{
 							for (int j = -2; j <= 2; j++)
 							{
-								queueEx2 += Game.openGrid(mouseCrosshairPosition.row + i, mouseCrosshairPosition.col + j, true);
+								openedGridsO += Game.openGrid(mouseCrosshairPosition.row + i, mouseCrosshairPosition.col + j, true);
 							}
 						}
 						this.redbombPictureBox.Image = Resources.bomb_red_used;
 						Game.isBombUsedO = true;
-						foreach (Game.GridInfo info3 in queueEx2)
+						foreach (Game.GridInfo info in openedGridsO)
 						{
-							if (info3.info == Game.GridInfo.RedFlag)
+							if (info.info == Game.GridInfo.RedFlag)
 							{
 								Game.numMineFlaggedO++;
 							}
 						}
 						if (Game.numMineFlaggedO > 20)
 						{
-							int num = 26 - Game.numMineFlaggedO;
-							if (num == 1)
+							int numMineToWin = 26 - Game.numMineFlaggedO;
+							if (numMineToWin == 1)
 							{
 								GameControl.setStatusRed("1 more mine to win!");
 							}
 							else
 							{
-								GameControl.setStatusRed(num + " more mines to win!");
+								GameControl.setStatusRed(numMineToWin + " more mines to win!");
 							}
 						}
 						else
@@ -446,24 +446,24 @@ namespace MineSwee___2
 					}
 					else
 					{
-						queueEx2 = new QueueEx<Game.GridInfo>(Game.openGrid(mouseCrosshairPosition.row, mouseCrosshairPosition.col, true));
-						foreach (Game.GridInfo info4 in queueEx2)
+						openedGridsO = new QueueEx<Game.GridInfo>(Game.openGrid(mouseCrosshairPosition.row, mouseCrosshairPosition.col, true));
+						foreach (Game.GridInfo info in openedGridsO)
 						{
-							if (info4.info == Game.GridInfo.RedFlag)
+							if (info.info == Game.GridInfo.RedFlag)
 							{
 								Game.numMineFlaggedO++;
 							}
 						}
 						if (Game.numMineFlaggedO > 20)
 						{
-							int num = 26 - Game.numMineFlaggedO;
-							if (num == 1)
+							int numMineToWin = 26 - Game.numMineFlaggedO;
+							if (numMineToWin == 1)
 							{
 								GameControl.setStatusRed("1 more mine to win!");
 							}
 							else
 							{
-								GameControl.setStatusRed(num + " more mines to win!");
+								GameControl.setStatusRed(numMineToWin + " more mines to win!");
 							}
 						}
 						else
@@ -502,7 +502,7 @@ namespace MineSwee___2
 					}
 					GameControl.updateNumMineLeft();
 					GameControl.redCrosshairPos = new ElementPosition(mouseCrosshairPosition.row, mouseCrosshairPosition.col);
-					GameGraphics.openGrids(queueEx2.ToArray());
+					GameGraphics.openGrids(openedGridsO.ToArray());
 					if (bombStatus == Core.BombStatus.BombUsed)
 					{
 						if (Game.numMineFlaggedO >= 26)
@@ -546,14 +546,14 @@ namespace MineSwee___2
 				GameControl.setStatusRed("");
 				if (Game.numMineFlaggedPlayer > 20)
 				{
-					int num = 26 - Game.numMineFlaggedPlayer;
-					if (num == 1)
+					int numMineToWin = 26 - Game.numMineFlaggedPlayer;
+					if (numMineToWin == 1)
 					{
 						GameControl.setStatusBlue("1 more mine to win!");
 					}
 					else
 					{
-						GameControl.setStatusBlue(num + " more mines to win!");
+						GameControl.setStatusBlue(numMineToWin + " more mines to win!");
 					}
 				}
 				else

@@ -77,10 +77,10 @@ namespace Solver
 	
         /// <summary>
         /// Codes each cell as 0..8 for a clue, 9 for '-' and 10 for '+'; a string shorter than 256
-        /// throws IndexOutOfRangeException. parameter4 carries the adjacent mine count on Error,
+        /// throws IndexOutOfRangeException. numMines carries the adjacent mine count on Error,
         /// the total mine count on MineNumTooLarge, and 0 on Pass.
         /// </summary>
-        public static ValidationResult validateBoardString(String boardString, out UInt32 rowInvalid, out UInt32 colInvalid, out UInt32 parameter4)
+        public static ValidationResult validateBoardString(String boardString, out UInt32 rowInvalid, out UInt32 colInvalid, out UInt32 numMines)
         {
             UInt32[,] board = new UInt32[Core.BoardSize,Core.BoardSize];
             Int32 index = 0;
@@ -137,7 +137,7 @@ namespace Solver
                         {
                             rowInvalid = i;
                             colInvalid = j;
-                            parameter4 = badMines;
+                            numMines = badMines;
                             return ValidationResult.Error;
                         }
                     }
@@ -149,13 +149,13 @@ namespace Solver
 			{
 				rowInvalid = 0;
                 colInvalid = 0;
-                parameter4 = totalMineNum;
+                numMines = totalMineNum;
 				return ValidationResult.MineNumTooLarge;
 			}
 			
             rowInvalid = 0;
             colInvalid = 0;
-            parameter4 = 0;
+            numMines = 0;
             return ValidationResult.Pass;
         }
         
