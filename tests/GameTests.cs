@@ -120,7 +120,7 @@ public class GameTests : IDisposable
         Assert.Equal(3, board.numMinesAround(0, 0));
         Assert.Equal(4, board.numMinesAround(1, 2));
         Assert.Equal(0, board.numMinesAround(5, 5));
-        Assert.Empty(Game.openGrid(0, 1, false).ToArray().Where(info => info.info != Game.GridInfo.BlueFlag));
+        Assert.DoesNotContain(Game.openGrid(0, 1, false), info => info.info != Game.GridInfo.BlueFlag);
         Game.GridInfo[] opened = Game.openGrid(5, 5, false).ToArray();
         Assert.True(board.grid[0, 15].opened && board.grid[9, 0].opened && board.grid[1, 3].opened);
         Assert.False(board.grid[0, 0].opened || board.grid[15, 15].opened);
