@@ -266,11 +266,7 @@ namespace MineSwee___2
                 {
                     try
                     {
-                        arrowanimatePictureBox.Invoke((MethodInvoker)delegate      // the pictures change on the form's thread
-                        {
-                            arrowanimatePictureBox.Image = targetarrowImages[index];
-                            arrowshadowPictureBox.Image  =  arrowshadowImages[index];
-                        });
+                        showArrowImages(index);
                         Thread.Sleep(100);
                     }
                     catch(InvalidOperationException)
@@ -281,11 +277,7 @@ namespace MineSwee___2
                 {
                     try
                     {
-                        arrowanimatePictureBox.Invoke((MethodInvoker)delegate      // the pictures change on the form's thread
-                        {
-                            arrowanimatePictureBox.Image = targetarrowImages[index];
-                            arrowshadowPictureBox.Image  =  arrowshadowImages[index];
-                        });
+                        showArrowImages(index);
                         Thread.Sleep(100);
                     }
                     catch(InvalidOperationException)
@@ -293,6 +285,17 @@ namespace MineSwee___2
                     }
                 }
             }
+        }
+
+
+        // one step of the arrow animation: the pictures change on the form's thread
+        private static void showArrowImages(int index)
+        {
+            arrowanimatePictureBox.Invoke((MethodInvoker)delegate
+            {
+                arrowanimatePictureBox.Image = targetarrowImages[index];
+                arrowshadowPictureBox.Image  =  arrowshadowImages[index];
+            });
         }
 
 
@@ -321,29 +324,13 @@ namespace MineSwee___2
             {
                 try
                 {
-                    Program.mainForm.bluebombPictureBox.Invoke((MethodInvoker)delegate          // the button changes on the form's thread
-                    {
-                        Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_large;
-                        Program.mainForm.bluebombPictureBox.Refresh();
-                    });
+                    showBombButtonImage(Resources.bomb_blue_using_large);
                     Thread.Sleep(250); // this is the longest pause
-                    Program.mainForm.bluebombPictureBox.Invoke((MethodInvoker)delegate
-                    {
-                        Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_mid;
-                        Program.mainForm.bluebombPictureBox.Refresh();
-                    });
+                    showBombButtonImage(Resources.bomb_blue_using_mid);
                     Thread.Sleep(100);
-                    Program.mainForm.bluebombPictureBox.Invoke((MethodInvoker)delegate
-                    {
-                        Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_small;
-                        Program.mainForm.bluebombPictureBox.Refresh();
-                    });
+                    showBombButtonImage(Resources.bomb_blue_using_small);
                     Thread.Sleep(100);
-                    Program.mainForm.bluebombPictureBox.Invoke((MethodInvoker)delegate
-                    {
-                        Program.mainForm.bluebombPictureBox.Image = Resources.bomb_blue_using_mid;
-                        Program.mainForm.bluebombPictureBox.Refresh();
-                    });
+                    showBombButtonImage(Resources.bomb_blue_using_mid);
                     Thread.Sleep(100);
                     Program.mainForm.bluebombPictureBox.Invoke((MethodInvoker)Application.DoEvents);    // let the user drag the cursor
                 }
@@ -351,6 +338,16 @@ namespace MineSwee___2
                 {
                 }
             }
+        }
+
+        // one step of the bomb button animation: the button changes on the form's thread
+        private static void showBombButtonImage(Image image)
+        {
+            Program.mainForm.bluebombPictureBox.Invoke((MethodInvoker)delegate
+            {
+                Program.mainForm.bluebombPictureBox.Image = image;
+                Program.mainForm.bluebombPictureBox.Refresh();
+            });
         }
 
         // *** BOMB BUTTON IMAGE UPDATE COMMAND ***
@@ -398,9 +395,7 @@ namespace MineSwee___2
             Program.mainForm.mineleftLabel.Size  = displaySize;
             Program.mainForm.mineleftLabel.Location = displayPoint;
             Program.mainForm.mineleftLabel.Text  = numMineLeft.ToString();
-            Font previousFont = Program.mainForm.mineleftLabel.Font;          // released once replaced
-            Program.mainForm.mineleftLabel.Font  = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, originalLabelFontSize, Program.mainForm.mineleftLabel.Font.Style);
-            previousFont.Dispose();
+            setMineleftFontSize(originalLabelFontSize);
             previousBombLeftAnimationThread = new Thread(bombleftanimate);
             previousBombLeftAnimationThread.Start();
         }
@@ -419,10 +414,8 @@ namespace MineSwee___2
                     {
                         Program.mainForm.mineleftLabel.Invoke((MethodInvoker)delegate      // the counter changes on the form's thread
                         {
-                            Font previousFont = Program.mainForm.mineleftLabel.Font;
                             Program.mainForm.mineleftLabel.Image     = bombleftImage[m];
-                            Program.mainForm.mineleftLabel.Font      = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, Program.mainForm.mineleftLabel.Font.Size + 1, Program.mainForm.mineleftLabel.Font.Style);
-                            previousFont.Dispose();
+                            setMineleftFontSize(Program.mainForm.mineleftLabel.Font.Size + 1);
                             Program.mainForm.mineleftLabel.Refresh();
                             Application.DoEvents();
                         });
@@ -438,10 +431,8 @@ namespace MineSwee___2
                     {
                         Program.mainForm.mineleftLabel.Invoke((MethodInvoker)delegate
                         {
-                            Font previousFont = Program.mainForm.mineleftLabel.Font;
                             Program.mainForm.mineleftLabel.Image = bombleftImage[m];
-                            Program.mainForm.mineleftLabel.Font  = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, Program.mainForm.mineleftLabel.Font.Size - 1, Program.mainForm.mineleftLabel.Font.Style);
-                            previousFont.Dispose();
+                            setMineleftFontSize(Program.mainForm.mineleftLabel.Font.Size - 1);
                             Program.mainForm.mineleftLabel.Refresh();
                             Application.DoEvents();
                         });
@@ -453,12 +444,10 @@ namespace MineSwee___2
                 }
                 Program.mainForm.mineleftLabel.Invoke((MethodInvoker)delegate
                 {
-                    Font previousFont = Program.mainForm.mineleftLabel.Font;
                     Program.mainForm.mineleftLabel.Image         = Resources.symbol_20;
                     Program.mainForm.mineleftLabel.Location      = originalPoint;
                     Program.mainForm.mineleftLabel.Size          = originalSize;                    // set their original look
-                    Program.mainForm.mineleftLabel.Font          = new Font(Program.mainForm.mineleftLabel.Font.FontFamily, originalLabelFontSize, Program.mainForm.mineleftLabel.Font.Style);
-                    previousFont.Dispose();
+                    setMineleftFontSize(originalLabelFontSize);
                     Program.mainForm.mineleftLabel.Refresh();
                 });
             }
@@ -468,6 +457,14 @@ namespace MineSwee___2
             catch (InvalidOperationException)           // the form closed before the counter was back
             {
             }
+        }
+
+        // gives mineleftLabel its font at another size and releases the font it replaces
+        private static void setMineleftFontSize(float size)
+        {
+            Font previousFont = Program.mainForm.mineleftLabel.Font;
+            Program.mainForm.mineleftLabel.Font = new Font(previousFont.FontFamily, size, previousFont.Style);
+            previousFont.Dispose();
         }
     }
 }
